@@ -1,0 +1,8 @@
+using UnityEngine;
+using Prime31;
+using UnityEngine.UI;
+
+public class StoreScript : MonoBehaviour
+{
+	
+}
