@@ -152,7 +152,7 @@ public class PauseScreenScript : MonoBehaviour {
 	{
 		if(GameConstants.currentMode == ModesEnum.TournamentCup1)
 		{
-			if(GameConstants.currentTeamType == GameConstants.TeamType.GirlsTeam)
+			if(GameConstants.currentTeamType == TeamTypeEnum.Type2)
 			{
 				// Match number is logged 1-based, e.g. an opponent index of 0 is reported as "1".
 				GAHelper.LogEvent("MKL5 - Rematch ","MKL5 - MatchNumber", ((MatchConstants.tournament1OpponentMatchNumber + 1).ToString()),1);
@@ -164,7 +164,7 @@ public class PauseScreenScript : MonoBehaviour {
 		}
 		else if(GameConstants.currentMode == ModesEnum.TournamentCup2)
 		{
-			if(GameConstants.currentTeamType == GameConstants.TeamType.GirlsTeam)
+			if(GameConstants.currentTeamType == TeamTypeEnum.Type2)
 			{
 				GAHelper.LogEvent("BKA5 - Rematch ","BKA5 - MatchNumber", ((MatchConstants.tournament2OpponentMatchNumber + 1).ToString()),1);
 			}
@@ -175,7 +175,7 @@ public class PauseScreenScript : MonoBehaviour {
 		}
 		else if(GameConstants.currentMode == ModesEnum.TournamentCup3)
 		{
-			if(GameConstants.currentTeamType == GameConstants.TeamType.GirlsTeam)
+			if(GameConstants.currentTeamType == TeamTypeEnum.Type2)
 			{
 				GAHelper.LogEvent("DKG5 - Rematch ","DKG5 - MatchNumber", ((MatchConstants.tournament3OpponentMatchNumber + 1).ToString()),1);
 			}

@@ -1,0 +1,8 @@
+public enum BallVariations
+{
+	OverUsedTennisBall,
+	TwoPatternBall,
+	SoftRubberBall,
+	HardRubberBall,
+	BestQualityCricketBall
+}

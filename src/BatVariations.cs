@@ -1,0 +1,9 @@
+public enum BatVariations
+{
+	WoodenPlank,
+	DhobiBat,
+	MetalPipe,
+	PlasticToy,
+	RookieBat,
+	SuperBat
+}

@@ -1,0 +1,10 @@
+public enum BatsmanShots
+{
+	Hook,
+	OnDrive,
+	SquareCut,
+	CoverDrive,
+	StraightDrive,
+	Defense,
+	Stance
+}

@@ -1,0 +1,5 @@
+public enum ScreensEnum
+{
+	SelectModeScreen,
+	TournamentMainScreen
+}

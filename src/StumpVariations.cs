@@ -1,0 +1,7 @@
+public enum StumpVariations
+{
+	Sticks,
+	Basket,
+	Tyre,
+	Bricks
+}

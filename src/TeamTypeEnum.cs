@@ -1,0 +1,5 @@
+public enum TeamTypeEnum
+{
+	Type1,
+	Type2
+}

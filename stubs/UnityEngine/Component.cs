@@ -1,0 +1,18 @@
+// Stand-in for UnityEngine.Component (Unity is not rebuilt here): a part attached to a GameObject.
+namespace UnityEngine
+{
+	public class Component : Object
+	{
+		public GameObject gameObject { get; internal set; }
+
+		public Transform transform
+		{
+			get { return gameObject.transform; }
+		}
+
+		public T GetComponent<T> () where T : class
+		{
+			return gameObject.GetComponent<T> ();
+		}
+	}
+}
