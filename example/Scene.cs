@@ -116,7 +116,8 @@ public class Scene
 	/// </summary>
 	public void Run (string line)
 	{
-		List<string> words = Regex.Matches (line, "\"([^\"]*)\"|(\\S+)").Select (m => m.Groups [1].Success ? m.Groups [1].Value : m.Value).ToList ();
+		List<string> words = Regex.Matches (line, "\"((?:[^\"\\\\]|\\\\.)*)\"|(\\S+)")
+			.Select (m => m.Groups [1].Success ? m.Groups [1].Value.Replace ("\\\"", "\"") : m.Value).ToList ();
 		if (words.Count == 0) {
 			return;
 		}
