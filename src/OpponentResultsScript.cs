@@ -10,8 +10,7 @@ public class OpponentResultsScript:MonoBehaviour {
 	{
 		Debug.Log("Match Played"+GameConstants.matchesPlayed);
 		// Group A has seven opponent slots (0–6). Each case pairs the teams the player is not
-		// facing that round; case 3 lists only two pairs, so team 1, 3 and 6 get no match in that
-		// round.
+		// facing that round: slot N, the player's opponent, sits out round N.
 		switch(MatchConstants.tournament1MatchNumber)
 		{
 		case 0:	declareTournament1Round1Winner(1,2,"A");
@@ -27,6 +26,7 @@ public class OpponentResultsScript:MonoBehaviour {
 			declareTournament1Round1Winner(4,5,"A");
 			break;
 		case 3: declareTournament1Round1Winner(0,5,"A");
+			declareTournament1Round1Winner(1,6,"A");
 			declareTournament1Round1Winner(4,2,"A");
 			break;
 		case 4:	declareTournament1Round1Winner(0,6,"A");

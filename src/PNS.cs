@@ -54,8 +54,11 @@ public class PNS : MonoBehaviour
 	{
 		if(!focus){
 			#region c&c registration method
-			// Each loss of focus adds another copy of every handler, and OnDestroy removes only
-			// one, so later events run once per extra copy.
+			// Each handler is removed before it is added, so it stays attached once however often
+			// focus is lost.
+			GoogleCloudMessagingManager.registrationSucceededEvent -= onRegistrationReceived;
+			GoogleCloudMessagingManager.notificationReceivedEvent -= onNotificationReceived;
+			GoogleCloudMessagingManager.registrationFailedEvent -= onRegFailed;
 			GoogleCloudMessagingManager.registrationSucceededEvent += onRegistrationReceived;
 			GoogleCloudMessagingManager.notificationReceivedEvent += onNotificationReceived;
 			GoogleCloudMessagingManager.registrationFailedEvent += onRegFailed;

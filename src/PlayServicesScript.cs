@@ -2,14 +2,11 @@ using UnityEngine;
 
 public class PlayServicesScript : MonoBehaviour {
 	
-	/// <summary>
-	/// Left empty, so a button wired to this method does nothing.
-	/// </summary>
 	public void loadAchievements(){
-		
+		Social.ShowAchievementsUI();
 	}
 	
 	public void loadLeaderboard(){
-		
+		Social.ShowLeaderboardUI();
 	}
 }

@@ -26,6 +26,7 @@ public class Tour3OpponentResultsScript:MonoBehaviour {
 			declareTournament3Round1Winner(4,5);
 			break;
 		case 3: declareTournament3Round1Winner(0,5);
+			declareTournament3Round1Winner(1,6);
 			declareTournament3Round1Winner(4,2);
 			break;
 		case 4:	declareTournament3Round1Winner(0,6);
@@ -53,6 +54,7 @@ public class Tour3OpponentResultsScript:MonoBehaviour {
 			declareTournament3Round1Winner(4,5);
 			break;
 		case 10: declareTournament3Round1Winner(0,5);
+			declareTournament3Round1Winner(1,6);
 			declareTournament3Round1Winner(4,2);
 			break;
 		case 11:	declareTournament3Round1Winner(0,6);
