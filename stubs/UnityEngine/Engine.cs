@@ -29,14 +29,14 @@ namespace UnityEngine
 		static int frameCount;
 
 		// Every script on an active object, in the order the objects were made.
-		public static List<MonoBehaviour> Scripts ()
+		static List<MonoBehaviour> Scripts ()
 		{
 			return GameObject.all.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<MonoBehaviour> ())
 				.Where (s => s.enabled && s.awoken).ToList ();
 		}
 
 		// Calls a script's own method by name, public or not; an exception is printed, as Unity logs it.
-		public static object Call (MonoBehaviour script, string method, params object[] args)
+		internal static object Call (MonoBehaviour script, string method, params object[] args)
 		{
 			for (Type t = script.GetType (); t != typeof (MonoBehaviour); t = t.BaseType) {
 				MethodInfo m = t.GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
