@@ -129,6 +129,8 @@ public class PauseScreenScript : MonoBehaviour {
 			else if(GameConstants.currentParentMode == GameConstants.GameModes.GullyKaRajaMode)
 				gaGullyRematch();
 
+			Time.timeScale = 1;
+			GameConstants.isPaused = false;
 			// The blank scene is loaded first, and the match scene loads after it asynchronously
 			// behind the loading screen.
 			Application.LoadLevel("Blank");

@@ -34,7 +34,9 @@ public class MatchTests : SceneTest
 		Assert.Contains ("Messenger: Show Popup (noNetwork, 0)", output.ToString ());
 
 		Run ("set StoreConstants.rematchesBalance 1", "set GameConstants.currentParentMode TournamentMode", "set GameConstants.currentMode TournamentCup1",
-			"set GameConstants.currentTeamType Type2", "set MatchConstants.tournament1OpponentMatchNumber 2", "call PauseScreenScript.rematchButtonHandler");
+			"set GameConstants.currentTeamType Type2", "set MatchConstants.tournament1OpponentMatchNumber 2", "set GameConstants.isPaused false",
+			"call PauseScreenScript.PauseGame", "call PauseScreenScript.rematchButtonHandler");
+		Assert.False (GameConstants.isPaused || Time.timeScale == 0);
 		Assert.Equal (0, StoreConstants.rematchesBalance);
 		Assert.Contains ("Analytics: MKL5 - Rematch  / MKL5 - MatchNumber / 3 / 1", output.ToString ());
 		Assert.Contains ("Scene loaded: Blank", output.ToString ());
