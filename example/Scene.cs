@@ -22,6 +22,12 @@ public class Scene
 	readonly Dictionary<string, object> wired = new Dictionary<string, object> ();
 	readonly List<GameObject> made = new List<GameObject> ();
 
+	// How many words each command needs after its name.
+	static readonly Dictionary<string, int> needs = new Dictionary<string, int> {
+		{ "call", 1 }, { "set", 2 }, { "send", 1 }, { "prefs", 2 }, { "intprefs", 2 }, { "pref", 2 },
+		{ "key", 1 }, { "swipe", 4 }, { "focus", 1 }, { "pause", 1 }, { "network", 1 }, { "wait", 1 }
+	};
+
 	public Scene (params string[] scriptNames)
 	{
 		GameObject root = new GameObject ("Scene");
@@ -122,6 +128,11 @@ public class Scene
 			return;
 		}
 		string[] args = words.Skip (1).ToArray ();
+		int need;
+		if (needs.TryGetValue (words [0], out need) && args.Length < need) {
+			Console.WriteLine ("Missing arguments: " + line);
+			return;
+		}
 		try {
 			switch (words [0]) {
 			case "call":
@@ -172,8 +183,6 @@ public class Scene
 				Console.WriteLine ("Unknown command: " + words [0]);
 				break;
 			}
-		} catch (IndexOutOfRangeException) {
-			Console.WriteLine ("Missing arguments: " + line);
 		} catch (TargetInvocationException e) {
 			Console.WriteLine (e.InnerException.GetType ().Name + ": " + e.InnerException.Message);
 		} catch (Exception e) {
@@ -262,13 +271,15 @@ public class Scene
 		return System.Convert.ChangeType (text, type, CultureInfo.InvariantCulture);
 	}
 
-	// Every object of the scene, whether shown or not, with the text and colour of a Text.
+	// Every object of the scene, whether shown or not, with the text and colour of a Text and the
+	// effectDistance of each Shadow and Outline.
 	void Show ()
 	{
 		foreach (GameObject o in objects) {
 			string state = o.activeInHierarchy ? "shown" : o.activeSelf ? "hidden (parent hidden)" : "hidden";
 			Text text = o.GetComponent<Text> ();
-			Console.WriteLine (o.name + ": " + state + (text != null ? " \"" + text.text + "\" " + text.color : ""));
+			string effects = string.Concat (o.GetComponents<Shadow> ().Select (s => " " + s.GetType ().Name + " " + s.effectDistance));
+			Console.WriteLine (o.name + ": " + state + (text != null ? " \"" + text.text + "\" " + text.color : "") + effects);
 		}
 	}
 

@@ -102,21 +102,25 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void NewBatPopupShowsOnceWhenCoinsPassTheFirstBatsPriceAndNoBatIsOwned ()
 	{
-		StoreConstants.coinBalance = DynamicStoreConstants.bat2Coins + 1;
+		StoreConstants.coinBalance = 0;
 		MatchConstants.newBatPopupSeen = false;
 		Start ("StoreUnlockTestScript");
-		Assert.True (Script<StoreUnlockTestScript> ().batUnlockPopup.activeSelf);
+		GameObject popup = Script<StoreUnlockTestScript> ().batUnlockPopup;
+		Assert.False (popup.activeSelf);
 
-		Engine.Quit ();
-		Start ("StoreUnlockTestScript");
-		Assert.False (Script<StoreUnlockTestScript> ().batUnlockPopup.activeSelf);
+		string[] reenable = { "set StoreUnlockTestScript.enabled false", "set StoreUnlockTestScript.enabled true" };
+		Run ("set StoreConstants.coinBalance " + (DynamicStoreConstants.bat2Coins + 1));
+		Run (reenable);
+		Assert.True (popup.activeSelf);
 
-		Engine.Quit ();
-		MatchConstants.newBatPopupSeen = false;
-		StoreConstants.Bat4Status = 1;
-		Start ("StoreUnlockTestScript");
+		popup.SetActive (false);
+		Run (reenable);
+		Assert.False (popup.activeSelf);
+
+		Run ("set MatchConstants.newBatPopupSeen false", "set StoreConstants.Bat4Status 1");
+		Run (reenable);
 		StoreConstants.Bat4Status = 0;
-		Assert.False (Script<StoreUnlockTestScript> ().batUnlockPopup.activeSelf);
+		Assert.False (popup.activeSelf);
 	}
 
 	[Fact]
@@ -146,16 +150,19 @@ public class MenuTests : SceneTest
 	public void ShadowAndOutlineAreAddedWithTheirDistances ()
 	{
 		Start ("ShadowOutline");
-		GameObject text = GameObject.Find ("ShadowOutline");
-		Assert.Equal (new Vector2 (-1, -3), text.GetComponent<Shadow> ().effectDistance);
-		Assert.Equal (new Vector2 (0.4f, -1.1f), text.GetComponent<Outline> ().effectDistance);
+		Run ("show");
+		Assert.Contains ("ShadowOutline: shown Shadow (-1.0, -3.0) Outline (0.4, -1.1)", output.ToString ());
 	}
 
 	[Fact]
-	public void SignInTextShowsTheBonus ()
+	public void SignInTextShowsTheBonusEachTimeItIsEnabled ()
 	{
 		Start ("SignInScript");
-		Assert.Equal ("You get " + DynamicConstants.signInBonus + " coins as \nsigning bonus!", Script<SignInScript> ().signInText.text);
+		Assert.Equal ("You get 100 coins as \nsigning bonus!", Script<SignInScript> ().signInText.text);
+
+		Run ("set DynamicConstants.signInBonus 250", "set SignInScript.enabled false", "set SignInScript.enabled true");
+		DynamicConstants.signInBonus = 100;
+		Assert.Equal ("You get 250 coins as \nsigning bonus!", Script<SignInScript> ().signInText.text);
 	}
 
 	[Fact]

@@ -60,12 +60,16 @@ namespace UnityEngine
 				script.awoken = true;
 				Call (script, "Awake");
 			}
-			Call (script, "OnEnable");
+			if (script.enabled) {
+				Call (script, "OnEnable");
+			}
 		}
 
 		internal static void Disable (MonoBehaviour script)
 		{
-			Call (script, "OnDisable");
+			if (script.enabled) {
+				Call (script, "OnDisable");
+			}
 			StopCoroutines (script);
 		}
 

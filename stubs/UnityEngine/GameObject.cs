@@ -86,6 +86,11 @@ namespace UnityEngine
 			return components.OfType<T> ().FirstOrDefault ();
 		}
 
+		public T[] GetComponents<T> () where T : class
+		{
+			return components.OfType<T> ().ToArray ();
+		}
+
 		public static GameObject Find (string name)
 		{
 			return all.FirstOrDefault (o => o.name == name && o.activeInHierarchy);
