@@ -275,7 +275,7 @@ public class Scene
 	// effectDistance of each Shadow and Outline.
 	void Show ()
 	{
-		foreach (GameObject o in objects) {
+		foreach (GameObject o in objects.Where (o => o != null)) {
 			string state = o.activeInHierarchy ? "shown" : o.activeSelf ? "hidden (parent hidden)" : "hidden";
 			Text text = o.GetComponent<Text> ();
 			string effects = string.Concat (o.GetComponents<Shadow> ().Select (s => " " + s.GetType ().Name + " " + s.effectDistance));

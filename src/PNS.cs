@@ -139,6 +139,7 @@ public class PNS : MonoBehaviour
 		// server.
 		yield return w;
 		Debug.Log("Credentials: "+regURL+" ");
+		w.Dispose();
 	}
 
 	private void showBadge(int badge)

@@ -84,12 +84,12 @@ public class PlayerSelectionScript : MonoBehaviour
 
         }
      
-         // Runs after both the first and the second tap. It compares upper-cased text, so the
-         // player's own name is matched regardless of case.
+         // Runs after both the first and the second tap, skipping a slot marked green by a first
+         // tap. It compares upper-cased text, so the player's own name is matched regardless of case.
          for (int i = 0; i < 5; i++)
          {
              Debug.Log("OUTSIDE COLOR YELLOW"+playerNames[i].text.ToUpper()+ PlayerPrefs.GetString(PlayerPrefTerms.STANDARD_PLAYER_NAME).ToUpper());
-             if (playerNames[i].text.ToUpper() == PlayerPrefs.GetString(PlayerPrefTerms.STANDARD_PLAYER_NAME).ToUpper())
+             if (playerNames[i].text.ToUpper() == PlayerPrefs.GetString(PlayerPrefTerms.STANDARD_PLAYER_NAME).ToUpper() && !(isPlayerSelected && i == selectedPlayer1))
              {
                  Debug.Log("INSIDE COLOR YELLOW");
                          playerNames[i].color=Color.yellow;

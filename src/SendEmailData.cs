@@ -68,6 +68,7 @@ public class SendEmailData : MonoBehaviour {
 		else{
 			Debug.Log("WWW Error! "+www.error);
 		}
+		www.Dispose();
 	}
 	
 	// Update is called once per frame

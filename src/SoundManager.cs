@@ -15,7 +15,8 @@ public class SoundManager : MonoBehaviour {
 	
 
 	/// <summary>
-	/// Every instance survives scene loads, but only the first one sets the shared sources.
+	/// The first instance survives scene loads and sets the shared sources; a later one (its scene
+	/// loaded again) is destroyed, so only one manager answers pause and resume.
 	/// </summary>
 	void Awake(){
 
@@ -29,6 +30,8 @@ public class SoundManager : MonoBehaviour {
 			// All three names share one AudioSource, so a volume change on any one applies to all.
 			source03 = source02 = source01 = tmp;
 		}
+		else
+			Destroy(gameObject);
 		// Runs on each Awake, so every new instance restarts the main score.
 		PlayMainScore();
 	}

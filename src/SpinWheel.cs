@@ -186,7 +186,7 @@ public class SpinWheel : MonoBehaviour
 	void Update ()
 	{
 
-		for (; GetComponent<Rigidbody> ().angularDrag < tempDrag && startDrag; ) {
+		if (GetComponent<Rigidbody> ().angularDrag < tempDrag && startDrag) {
 			GetComponent<Rigidbody> ().angularDrag = GetComponent<Rigidbody> ().angularDrag + 0.002f;
 		}
 		if (GetComponent<Rigidbody> ().angularDrag >= tempDrag) {

@@ -42,7 +42,8 @@ public class MenuTests : SceneTest
 	public void SoundPlaysTheMainScoreAndTheToggleMutesAndRestoresIt ()
 	{
 		GameConstants.soundsEnabled = true;
-		Start ("SoundManager", "PauseScreenScript");
+		// The menu scene loaded again brings a second SoundManager.
+		Start ("SoundManager", "SoundManager", "PauseScreenScript");
 		AudioSource source = GameObject.Find ("SoundManager").GetComponent<AudioSource> ();
 		PauseScreenScript pause = Script<PauseScreenScript> ();
 		Assert.True (source.isPlaying && source.loop && source.clip.name == "mainScore");
@@ -55,6 +56,10 @@ public class MenuTests : SceneTest
 		Run ("call SoundManager.StopMainScore", "call PauseScreenScript.ToggleSound", "call SoundManager.PlayCheer");
 		Assert.True (GameConstants.soundsEnabled && source.volume == 1 && source.isPlaying && pause.soundOnSprite.gameObject.activeSelf);
 		Assert.Contains ("Audio one shot: cheer", output.ToString ());
+
+		// On resume, and the match played on, one fade alone raises the volume: 0.1 after 1.2 s.
+		Run ("pause true", "pause false", "call PauseScreenScript.PauseGame", "wait 1.3");
+		Assert.Equal (0.1, source.volume, 3);
 	}
 
 	[Fact]

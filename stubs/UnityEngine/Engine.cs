@@ -194,6 +194,21 @@ namespace UnityEngine
 			}
 		}
 
+		internal static void Destroy (GameObject o)
+		{
+			foreach (MonoBehaviour script in o.components.OfType<MonoBehaviour> ()) {
+				if (o.activeInHierarchy) {
+					Disable (script);
+				}
+				if (script.awoken) {
+					Call (script, "OnDestroy");
+				}
+			}
+			o.destroyed = true;
+			o.components.ForEach (c => c.destroyed = true);
+			GameObject.all.Remove (o);
+		}
+
 		// The player quits: every object is disabled and destroyed.
 		public static void Quit ()
 		{

@@ -13,6 +13,13 @@ namespace UnityEngine
 		{
 		}
 
+		// Destroys a GameObject at once (Unity waits for the frame's end): its scripts get OnDisable
+		// and OnDestroy and it leaves the scene.
+		public static void Destroy (Object target)
+		{
+			Engine.Destroy ((GameObject)target);
+		}
+
 		public static bool operator == (Object a, Object b)
 		{
 			bool aNull = (object)a == null || a.destroyed;

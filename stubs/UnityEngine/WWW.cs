@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public class WWW
+	public class WWW : IDisposable
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds (30) };
 		readonly Task request;
@@ -57,6 +57,11 @@ namespace UnityEngine
 			} catch (Exception e) {
 				error = e.Message;
 			}
+		}
+
+		// Unity frees the request's native buffers here; this one holds none.
+		public void Dispose ()
+		{
 		}
 
 		public static string EscapeURL (string s)
