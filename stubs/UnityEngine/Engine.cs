@@ -196,13 +196,19 @@ namespace UnityEngine
 
 		internal static void Destroy (GameObject o)
 		{
-			foreach (MonoBehaviour script in o.components.OfType<MonoBehaviour> ()) {
-				if (o.activeInHierarchy) {
+			if (o.activeInHierarchy) {
+				foreach (MonoBehaviour script in o.components.OfType<MonoBehaviour> ()) {
 					Disable (script);
 				}
-				if (script.awoken) {
-					Call (script, "OnDestroy");
-				}
+			}
+			Remove (o);
+		}
+
+		// OnDestroy for the object's woken scripts; then it and its components count as destroyed.
+		static void Remove (GameObject o)
+		{
+			foreach (MonoBehaviour script in o.components.OfType<MonoBehaviour> ().Where (s => s.awoken)) {
+				Call (script, "OnDestroy");
 			}
 			o.destroyed = true;
 			o.components.ForEach (c => c.destroyed = true);
@@ -218,14 +224,7 @@ namespace UnityEngine
 					Disable (script);
 				}
 			}
-			foreach (GameObject o in objects) {
-				foreach (MonoBehaviour script in o.components.OfType<MonoBehaviour> ().Where (s => s.awoken)) {
-					Call (script, "OnDestroy");
-				}
-				o.destroyed = true;
-				o.components.ForEach (c => c.destroyed = true);
-			}
-			GameObject.all.Clear ();
+			objects.ForEach (Remove);
 			routines.Clear ();
 		}
 	}
