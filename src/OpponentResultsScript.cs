@@ -124,7 +124,7 @@ public class OpponentResultsScript:MonoBehaviour {
 		int[] teams={team1,team2};
 		// The stored array must already cover both indexes; nothing here creates or resizes it.
 		int[] teamOpponentPoints=PlayerPrefsX.GetIntArray(PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_OPPONENT_POINTS);
-		int winner=(int)Random.Range(0,2);
+		int winner=Random.Range(0,2);
 		teamOpponentPoints[teams[winner]]=teamOpponentPoints[teams[winner]]+3;
 		if(winner==0)
 		{
@@ -154,7 +154,7 @@ public class OpponentResultsScript:MonoBehaviour {
 		{
 			teamOpponentPoints=PlayerPrefsX.GetIntArray(PlayerPrefTerms.TOURNAMENT1_GROUP_B_OPPONENT_POINTS);
 		}
-		int winner=(int)Random.Range(0,2);
+		int winner=Random.Range(0,2);
 		teamOpponentPoints[teams[winner]]=teamOpponentPoints[teams[winner]]+3;
 		if(winner==0)
 		{

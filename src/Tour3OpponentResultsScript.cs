@@ -79,7 +79,7 @@ public class Tour3OpponentResultsScript:MonoBehaviour {
 		int[] teamOpponentPoints=new int[8];
 		teamOpponentPoints=PlayerPrefsX.GetIntArray(PlayerPrefTerms.TOURNAMENT3_OPPONENT_POINTS);
 		// The same 3-points-for-a-win coin flip as in cup 1, stored under the cup 3 key.
-		int winner=(int)Random.Range(0,2);
+		int winner=Random.Range(0,2);
 		teamOpponentPoints[teams[winner]]=teamOpponentPoints[teams[winner]]+3;
 		if(winner==0)
 		{
