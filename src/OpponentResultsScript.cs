@@ -144,8 +144,7 @@ public class OpponentResultsScript:MonoBehaviour {
 	public int declareTournament1Round1Winner(int team1,int team2,string grp)
 	{
 		int[] teams={team1,team2};
-		// This array is always replaced by the stored one, so its length of 8 has no effect.
-		int[] teamOpponentPoints=new int[8];
+		int[] teamOpponentPoints;
 		if(grp=="A")
 		{
 			teamOpponentPoints=PlayerPrefsX.GetIntArray(PlayerPrefTerms.TOURNAMENT1_GROUP_A_OPPONENT_POINTS);

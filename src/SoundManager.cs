@@ -24,11 +24,9 @@ public class SoundManager : MonoBehaviour {
 
 		if (managerInstance == null){
 			managerInstance = GameObject.Find("SoundManager").GetComponent<SoundManager>();
-			
-			AudioSource tmp = managerInstance.GetComponent<AudioSource>();
 
 			// All three names share one AudioSource, so a volume change on any one applies to all.
-			source03 = source02 = source01 = tmp;
+			source03 = source02 = source01 = managerInstance.GetComponent<AudioSource>();
 		}
 		else
 			Destroy(gameObject);

@@ -76,8 +76,7 @@ public class Tour3OpponentResultsScript:MonoBehaviour {
 	public int declareTournament3Round1Winner(int team1,int team2)
 	{
 		int[] teams={team1,team2};
-		int[] teamOpponentPoints=new int[8];
-		teamOpponentPoints=PlayerPrefsX.GetIntArray(PlayerPrefTerms.TOURNAMENT3_OPPONENT_POINTS);
+		int[] teamOpponentPoints=PlayerPrefsX.GetIntArray(PlayerPrefTerms.TOURNAMENT3_OPPONENT_POINTS);
 		// The same 3-points-for-a-win coin flip as in cup 1, stored under the cup 3 key.
 		int winner=Random.Range(0,2);
 		teamOpponentPoints[teams[winner]]=teamOpponentPoints[teams[winner]]+3;
