@@ -391,7 +391,7 @@ public class PlayerSelectionScript : MonoBehaviour
             
             
             Debug.Log("SECOND GROUP");
-            // The mixed team has four batsmen, so the fifth row is hidden. Line 361 still writes
+            // The mixed team has four batsmen, so the fifth row is hidden. The loop below still writes
             // five labels, so the stored boys list needs at least five entries.
             playerNames[4].gameObject.transform.parent.gameObject.SetActive(false);
             hideBattingText.gameObject.SetActive(false);
